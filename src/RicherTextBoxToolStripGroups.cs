@@ -1,0 +1,15 @@
+namespace RicherTextBox {
+    /// <summary>
+    /// Values are distinct powers of two, so groups can be OR-combined as flags.
+    /// </summary>
+    public enum RicherTextBoxToolStripGroups {
+        SaveAndLoad = 1,
+        FontNameAndSize = 2,
+        BoldUnderlineItalic = 4,
+        Alignment = 8,
+        FontColor = 16,
+        IndentationAndBullets = 32,
+        Insert = 64,
+        Zoom = 128
+    }
+}
