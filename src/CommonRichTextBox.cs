@@ -300,7 +300,7 @@ namespace RicherTextBox
                     GetSelectionFont();
 
                     int start = richTextBoxContent.SelectionStart;
-                    int length = richTextBoxContent.SelectionLength;
+                    int length = richTextBoxContent.SelectedText.Length;
                     // Each character is rewritten alone because a Font carries family, size and
                     // style together. Assigning one Font to the whole range would give every
                     // character the same size and style. Example: a 9pt bold "a" and a 12pt
@@ -355,7 +355,7 @@ namespace RicherTextBox
                     GetSelectionFont();
 
                     int start = richTextBoxContent.SelectionStart;
-                    int length = richTextBoxContent.SelectionLength;
+                    int length = richTextBoxContent.SelectedText.Length;
                     // Same per-character rewrite as the family handler, except the size is the new
                     // value and each character keeps its own family and style.
                     for (int i = start; i < start + length; i++)
@@ -498,7 +498,7 @@ namespace RicherTextBox
         public void HandleSelectionFont()
         {
             int start = richTextBoxContent.SelectionStart;
-            int length = richTextBoxContent.SelectionLength;
+            int length = richTextBoxContent.SelectedText.Length;
 
             setFontNames = new HashSet<string>();
             setFontSizes = new HashSet<string>();
@@ -533,7 +533,7 @@ namespace RicherTextBox
         private void GetSelectionFont()
         {
             int start = richTextBoxContent.SelectionStart;
-            int length = richTextBoxContent.SelectionLength;
+            int length = richTextBoxContent.SelectedText.Length;
 
             dicFontNames = new Dictionary<int, string>();
             dicFontSize = new Dictionary<int, string>();
@@ -562,7 +562,7 @@ namespace RicherTextBox
         private void ChangeSelectionFont(ToolStripButton tsb, FontStyle fontStyle)
         {
             int start = this.richTextBoxContent.SelectionStart;
-            int length = this.richTextBoxContent.SelectionLength;
+            int length = this.richTextBoxContent.SelectedText.Length;
             if (length == 0)
             {
                 // With no selection, the style from all three buttons is applied at the caret so
@@ -743,7 +743,7 @@ namespace RicherTextBox
         /// <param name="e"></param>
         private void contextMenu_Opening(object sender, EventArgs e)
         {
-            var selectedLength = richTextBoxContent.SelectionLength;
+            var selectedLength = richTextBoxContent.SelectedText.Length;
 
             // 選択文字がない場合、[切り取り][コピー][削除]を編集不能に設定
             // すべて選択済みの場合、[すべて選択]を編集不能に設定

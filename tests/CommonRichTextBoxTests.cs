@@ -47,5 +47,22 @@ namespace RicherTextBox.Tests
             Assert.Equal(10f, sizes.SelectedItem);
             Assert.Equal(10f, Box.Font.Size);
         }
+
+        [Fact]
+        public void BoldOnASelectionThroughALineBreakChangesExactlyTheSelectedCharacters()
+        {
+            Box.Text = "abc def\nghi";
+            Box.Select(0, 9);
+
+            Item<ToolStripButton>("tsbBlod").PerformClick();
+
+            Assert.Equal("abc def\ng", Box.SelectedText);
+            Assert.Equal(0, Box.SelectionStart);
+            for (int i = 0; i < Box.TextLength; i++)
+            {
+                Box.Select(i, 1);
+                Assert.Equal(i < 9, Box.SelectionFont.Bold);
+            }
+        }
     }
 }
