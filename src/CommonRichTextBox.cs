@@ -149,7 +149,7 @@ namespace RicherTextBox
             if (e.Button == MouseButtons.Right)
             {
                 // 右クリックするとコンテキストメニュー表示
-                contextMenu.Show();
+                contextMenu.Show(richTextBoxContent, e.Location);
             }
             else
             {

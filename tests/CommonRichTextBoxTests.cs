@@ -82,10 +82,10 @@ namespace RicherTextBox.Tests
             timer.Dispose();
         }
 
-        // The mouse-up that a person gives the text box.
+        // The mouse-up that a person gives the text box, at (30, 20) in it.
         private void MouseUp(MouseButtons button) =>
             typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(Box, new object[] { new MouseEventArgs(button, 1, 0, 0, 0) });
+                .Invoke(Box, new object[] { new MouseEventArgs(button, 1, 30, 20, 0) });
 
         [Fact]
         public void LoadListsFamiliesAndSizesAndGivesAnEmptyBoxTheToolbarSize()
@@ -240,6 +240,7 @@ namespace RicherTextBox.Tests
             Box.Select(1, 0);
             MouseUp(MouseButtons.Right);
             Assert.True(menu.Visible);
+            Assert.Equal(Box.PointToScreen(new Point(30, 20)), menu.Location);
             Assert.Equal(new[] { false, false, true, false, true },
                 names.Select(enabled));
             menu.Close();
