@@ -13,7 +13,7 @@ namespace RicherTextBox
     public partial class CommonRichTextBox : UserControl
     {
         // デフォルトフォント名
-        private const string DEFAUL_FAMILY_NAME = "メイリオ";
+        private const string DEFAULT_FAMILY_NAME = "メイリオ";
         // デフォルトフォントサイズ
         private const float DEFAULT_SIZE = 10;
 
@@ -55,7 +55,7 @@ namespace RicherTextBox
             // These selections are made before the SelectedIndexChanged handlers are attached in
             // CommonRichTextBox_Load, so they do not reformat any text. The family matches an item
             // only when a font of that name is installed.
-            tsrCmbFamilyName.SelectedItem = DEFAUL_FAMILY_NAME;
+            tsrCmbFamilyName.SelectedItem = DEFAULT_FAMILY_NAME;
             tsrCmbSize.SelectedItem = DEFAULT_SIZE;
 
             // コンテキストメニューを設定
@@ -172,7 +172,7 @@ namespace RicherTextBox
                     // リッチテキストボックスのアイテム内容が空の時、
                     // デフォルトフォントを設定
                     tsrCmbFamilyName.Text = tsrCmbFamilyName.Text == ""
-                        ? DEFAUL_FAMILY_NAME : tsrCmbFamilyName.Text;
+                        ? DEFAULT_FAMILY_NAME : tsrCmbFamilyName.Text;
                     tsrCmbSize.Text = tsrCmbSize.Text.ToString() == ""
                         ? DEFAULT_SIZE.ToString() : tsrCmbSize.Text.ToString();
                     richTextBoxContent.SelectionFont =
