@@ -36,7 +36,7 @@ namespace RicherTextBox
             this.tsrCmbFamilyName = new System.Windows.Forms.ToolStripComboBox();
             this.tsrCmbSize = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.tsbBlod = new System.Windows.Forms.ToolStripButton();
+            this.tsbBold = new System.Windows.Forms.ToolStripButton();
             this.tsbItalic = new System.Windows.Forms.ToolStripButton();
             this.tsbUnderline = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -59,7 +59,7 @@ namespace RicherTextBox
             this.tsrCmbFamilyName,
             this.tsrCmbSize,
             this.toolStripSeparator1,
-            this.tsbBlod,
+            this.tsbBold,
             this.tsbItalic,
             this.tsbUnderline,
             this.toolStripSeparator2,
@@ -106,17 +106,17 @@ namespace RicherTextBox
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 26);
             // 
-            // tsbBlod
+            // tsbBold
             // 
-            this.tsbBlod.AutoSize = false;
-            this.tsbBlod.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.tsbBlod.Image = ((System.Drawing.Image)(resources.GetObject("tsbBlod.Image")));
-            this.tsbBlod.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.tsbBlod.Name = "tsbBlod";
-            this.tsbBlod.Size = new System.Drawing.Size(23, 23);
-            this.tsbBlod.Text = "toolStripButton1";
-            this.tsbBlod.ToolTipText = "太字";
-            this.tsbBlod.Click += new System.EventHandler(this.tsbBlod_Click);
+            this.tsbBold.AutoSize = false;
+            this.tsbBold.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbBold.Image = ((System.Drawing.Image)(resources.GetObject("tsbBold.Image")));
+            this.tsbBold.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbBold.Name = "tsbBold";
+            this.tsbBold.Size = new System.Drawing.Size(23, 23);
+            this.tsbBold.Text = "toolStripButton1";
+            this.tsbBold.ToolTipText = "太字";
+            this.tsbBold.Click += new System.EventHandler(this.tsbBold_Click);
             // 
             // tsbItalic
             // 
@@ -213,7 +213,7 @@ namespace RicherTextBox
         public System.Windows.Forms.RichTextBox richTextBoxContent;
         public System.Windows.Forms.ToolStrip tlStripFont;
         private System.Windows.Forms.ToolStripComboBox tsrCmbSize;
-        private System.Windows.Forms.ToolStripButton tsbBlod;
+        private System.Windows.Forms.ToolStripButton tsbBold;
         private System.Windows.Forms.ToolStripButton tsbItalic;
         private System.Windows.Forms.ToolStripButton tsbUnderline;
         private System.Windows.Forms.ToolStripSplitButton tspbtnBackFontColor;

@@ -184,7 +184,7 @@ namespace RicherTextBox
                     tsrCmbFamilyName.Text = richTextBoxContent.SelectionFont.Name.ToString();
                     tsrCmbSize.Text = richTextBoxContent.SelectionFont.Size.ToString();
                 }
-                tsbBlod.CheckState = richTextBoxContent.SelectionFont.Bold ? CheckState.Checked : CheckState.Unchecked;
+                tsbBold.CheckState = richTextBoxContent.SelectionFont.Bold ? CheckState.Checked : CheckState.Unchecked;
                 tsbItalic.CheckState = richTextBoxContent.SelectionFont.Italic ? CheckState.Checked : CheckState.Unchecked;
                 tsbUnderline.CheckState = richTextBoxContent.SelectionFont.Underline ? CheckState.Checked : CheckState.Unchecked;
             }
@@ -224,7 +224,7 @@ namespace RicherTextBox
                 // selection, and every button goes off.
                 if (fontStyles.Contains(FontStyle.Regular))
                 {
-                    tsbBlod.CheckState = CheckState.Unchecked;
+                    tsbBold.CheckState = CheckState.Unchecked;
                     tsbItalic.CheckState = CheckState.Unchecked;
                     tsbUnderline.CheckState = CheckState.Unchecked;
                 }
@@ -242,7 +242,7 @@ namespace RicherTextBox
                     }
                     if (and == FontStyle.Regular)
                     {
-                        tsbBlod.CheckState = CheckState.Unchecked;
+                        tsbBold.CheckState = CheckState.Unchecked;
                         tsbItalic.CheckState = CheckState.Unchecked;
                         tsbUnderline.CheckState = CheckState.Unchecked;
                     }
@@ -251,11 +251,11 @@ namespace RicherTextBox
                     // result as testing the bit.
                     if (and.ToString().Contains(FontStyle.Bold.ToString()) == true)
                     {
-                        tsbBlod.CheckState = CheckState.Checked;
+                        tsbBold.CheckState = CheckState.Checked;
                     }
                     else
                     {
-                        tsbBlod.CheckState = CheckState.Unchecked;
+                        tsbBold.CheckState = CheckState.Unchecked;
                     }
                     if (and.ToString().Contains(FontStyle.Italic.ToString()) == true)
                     {
@@ -386,10 +386,10 @@ namespace RicherTextBox
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void tsbBlod_Click(object sender, EventArgs e)
+        private void tsbBold_Click(object sender, EventArgs e)
         {
-            // 太字Bnt状態変更
-            ChangeCheckState(this.tsbBlod);
+            // 太字Btn状態変更
+            ChangeCheckState(this.tsbBold);
 
             // フォンタのスタイルを取得
             FontStyle fontStyle = GetFontStyle();
@@ -400,7 +400,7 @@ namespace RicherTextBox
             GetSelectionFont();
 
             // 選択テキスト文字を変更
-            ChangeSelectionFont(this.tsbBlod, fontStyle);
+            ChangeSelectionFont(this.tsbBold, fontStyle);
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace RicherTextBox
         public FontStyle GetFontStyle()
         {
             List<FontStyle> listStyle = new List<FontStyle>();
-            if (this.tsbBlod.Checked)
+            if (this.tsbBold.Checked)
             {
                 listStyle.Add(FontStyle.Bold);
             }
@@ -479,7 +479,7 @@ namespace RicherTextBox
             // Regular is added only when nothing is checked, so the list is never empty and
             // listStyle[0] below cannot throw. ORing the zero value changes nothing. Example: bold
             // and underline checked gives Bold | Underline.
-            if (!this.tsbBlod.Checked && !this.tsbItalic.Checked && !this.tsbUnderline.Checked)
+            if (!this.tsbBold.Checked && !this.tsbItalic.Checked && !this.tsbUnderline.Checked)
             {
                 listStyle.Add(FontStyle.Regular);
             }
@@ -582,12 +582,12 @@ namespace RicherTextBox
 
                     FontStyle fs = this.richTextBoxContent.SelectionFont.Style;
 
-                    // Dispatches on the designer name of the button. Renaming tsbBlod, tsbItalic
+                    // Dispatches on the designer name of the button. Renaming tsbBold, tsbItalic
                     // or tsbUnderline stops its case from matching, and the character's style is
                     // then written back unchanged.
                     switch (tsb.Name)
                     {
-                        case "tsbBlod":
+                        case "tsbBold":
                             if (tsb.Checked)
                             {
                                 fs = fs | FontStyle.Bold;

@@ -102,7 +102,7 @@ namespace RicherTextBox.Tests
             Box.Text = "abc def\nghi";
             Box.Select(0, 9);
 
-            Item<ToolStripButton>("tsbBlod").PerformClick();
+            Item<ToolStripButton>("tsbBold").PerformClick();
 
             Assert.Equal("abc def\ng", Box.SelectedText);
             Assert.Equal(0, Box.SelectionStart);
@@ -154,7 +154,7 @@ namespace RicherTextBox.Tests
         }
 
         [Theory]
-        [InlineData("tsbBlod", FontStyle.Bold)]
+        [InlineData("tsbBold", FontStyle.Bold)]
         [InlineData("tsbItalic", FontStyle.Italic)]
         [InlineData("tsbUnderline", FontStyle.Underline)]
         public void StyleButtonTurnsOnlyItsStyleOnAndOffAgain(string button, FontStyle style)
@@ -208,7 +208,7 @@ namespace RicherTextBox.Tests
             SetFont(1, Family[0], 12, FontStyle.Bold | FontStyle.Underline);
             SetFont(2, Family[0], 9, FontStyle.Bold | FontStyle.Italic);
             SetFont(3, Family[1], 12, FontStyle.Regular);
-            var bold = Item<ToolStripButton>("tsbBlod");
+            var bold = Item<ToolStripButton>("tsbBold");
             var italic = Item<ToolStripButton>("tsbItalic");
             var underline = Item<ToolStripButton>("tsbUnderline");
 
