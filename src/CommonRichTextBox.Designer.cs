@@ -44,7 +44,7 @@ namespace RicherTextBox
             this.tspbtnFontColor = new System.Windows.Forms.ToolStripSplitButton();
             this.richTextBoxContent = new System.Windows.Forms.RichTextBox();
             this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.colorDialogFont = new System.Windows.Forms.ColorDialog();
+            this.colorDialogBackFont = new System.Windows.Forms.ColorDialog();
             this.colorDialogForeFont = new System.Windows.Forms.ColorDialog();
             this.tlStripFont.SuspendLayout();
             this.SuspendLayout();
@@ -208,7 +208,7 @@ namespace RicherTextBox
 
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ColorDialog colorDialogFont;
+        private System.Windows.Forms.ColorDialog colorDialogBackFont;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
         public System.Windows.Forms.RichTextBox richTextBoxContent;
         public System.Windows.Forms.ToolStrip tlStripFont;

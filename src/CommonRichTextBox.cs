@@ -639,13 +639,13 @@ namespace RicherTextBox
         {
             try
             {
-                if (colorDialogFont.ShowDialog() == DialogResult.OK)
+                if (colorDialogBackFont.ShowDialog() == DialogResult.OK)
                 {
                     // The chosen colour is applied only to selected text; with nothing selected it
                     // is discarded.
                     if (richTextBoxContent.SelectedText.Length > 0)
                     {
-                        richTextBoxContent.SelectionBackColor = colorDialogFont.Color;
+                        richTextBoxContent.SelectionBackColor = colorDialogBackFont.Color;
                     }
                 }
             }

@@ -180,7 +180,7 @@ namespace RicherTextBox.Tests
 
         [Theory]
         [InlineData("tspbtnFontColor", "colorDialogForeFont", false)]
-        [InlineData("tspbtnBackFontColor", "colorDialogFont", true)]
+        [InlineData("tspbtnBackFontColor", "colorDialogBackFont", true)]
         public void ColourAcceptedInTheDialogGoesOnTheSelectedTextOnly(string button, string dialog, bool back)
         {
             Func<Color> colour = () => back ? Box.SelectionBackColor : Box.SelectionColor;
