@@ -125,7 +125,7 @@ namespace RicherTextBox
             {
                 // Only an empty box takes the toolbar's font as its base Font; existing content
                 // keeps its formatting. float.Parse uses the current culture.
-                richTextBoxContent.Font = new Font(tsrCmbFamilyName.Text, float.Parse(tsrCmbSize.Text.ToString()));
+                richTextBoxContent.Font = new Font(tsrCmbFamilyName.Text, float.Parse(tsrCmbSize.Text));
             }
 
             // tsrCmbFamilyName選択変更イベント
@@ -173,15 +173,15 @@ namespace RicherTextBox
                     // デフォルトフォントを設定
                     tsrCmbFamilyName.Text = tsrCmbFamilyName.Text == ""
                         ? DEFAULT_FAMILY_NAME : tsrCmbFamilyName.Text;
-                    tsrCmbSize.Text = tsrCmbSize.Text.ToString() == ""
-                        ? DEFAULT_SIZE.ToString() : tsrCmbSize.Text.ToString();
+                    tsrCmbSize.Text = tsrCmbSize.Text == ""
+                        ? DEFAULT_SIZE.ToString() : tsrCmbSize.Text;
                     richTextBoxContent.SelectionFont =
                         new Font(tsrCmbFamilyName.Text,
-                        float.Parse(tsrCmbSize.Text.ToString()));
+                        float.Parse(tsrCmbSize.Text));
                 }
                 else
                 {
-                    tsrCmbFamilyName.Text = richTextBoxContent.SelectionFont.Name.ToString();
+                    tsrCmbFamilyName.Text = richTextBoxContent.SelectionFont.Name;
                     tsrCmbSize.Text = richTextBoxContent.SelectionFont.Size.ToString();
                 }
                 tsbBold.CheckState = richTextBoxContent.SelectionFont.Bold ? CheckState.Checked : CheckState.Unchecked;
@@ -293,7 +293,7 @@ namespace RicherTextBox
                 {
                     richTextBoxContent.Font =
                         new Font(tsrCmbFamilyName.Text,
-                        float.Parse(tsrCmbSize.Text.ToString()));
+                        float.Parse(tsrCmbSize.Text));
                 }
                 else
                 {
@@ -348,7 +348,7 @@ namespace RicherTextBox
                 if (richTextBoxContent.Text == "")
                 {
                     richTextBoxContent.Font = new Font(tsrCmbFamilyName.Text,
-                        float.Parse(tsrCmbSize.Text.ToString()));
+                        float.Parse(tsrCmbSize.Text));
                 }
                 else
                 {
@@ -364,7 +364,7 @@ namespace RicherTextBox
                         richTextBoxContent.SelectionLength = 1;
                         richTextBoxContent.SelectionFont =
                             new Font(dicFontNames[i],
-                            float.Parse(tsrCmbSize.Text.ToString()),
+                            float.Parse(tsrCmbSize.Text),
                             dicFontStyle[i]);
                     }
                     richTextBoxContent.SelectionStart = start;
