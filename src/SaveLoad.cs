@@ -22,7 +22,7 @@ namespace RicherTextBox
         //go through all child nodes
         TreeNode tn;
         var nodeList = xmlNode.ChildNodes;
-        for ( int i = 0 ; !( i > nodeList.Count - 1 ) ; i++ )
+        for ( int i = 0 ; i < nodeList.Count ; i++ )
         {
           xn = xmlNode.ChildNodes[i];
           // Attribute order is fixed by position: index 0 is the title, index 1 the stored key,
