@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml;
-using System.IO;
 using System.Drawing;
 
 namespace RicherTextBox
@@ -12,8 +11,6 @@ namespace RicherTextBox
   /// </summary>
   class SaveLoad
   {
-    StreamWriter sr;
-
     public static void addTreeNode( XmlNode xmlNode, TreeNode treeNode, string activeNode = null )
     {
       XmlNode xn = xmlNode;
